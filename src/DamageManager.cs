@@ -1,0 +1,7 @@
+using UnityEngine;
+
+// The hit points of a plane.
+public class DamageManager : MonoBehaviour {
+
+	public int HP;
+}
