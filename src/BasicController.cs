@@ -10,14 +10,14 @@ public class BasicController : MonoBehaviour {
 	void Update () {
 	 
 	 // Each key moves one unit per frame, not scaled by deltaTime, so speed depends on frame rate.
-	 // A moves +X and D moves -X.
+	 // A moves -X and D moves +X.
 	 if(Input.GetKey(KeyCode.W))
 	 {
 	 transform.position+=new Vector3(0,0,1);
 	 }
 	  if(Input.GetKey(KeyCode.A))
 	 {
-	 transform.position+=new Vector3(1,0,0);
+	 transform.position+=new Vector3(-1,0,0);
 	 }
 		if(Input.GetKey(KeyCode.S))
 	 {
@@ -25,7 +25,7 @@ public class BasicController : MonoBehaviour {
 	 }
 	  if(Input.GetKey(KeyCode.D))
 	 {
-	 transform.position+=new Vector3(-1,0,0);
+	 transform.position+=new Vector3(1,0,0);
 	 }
 		if(Input.GetKey(KeyCode.Q))
 	 {
