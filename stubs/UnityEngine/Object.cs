@@ -132,7 +132,7 @@ namespace UnityEngine
         internal void Send(string message, params object[] args)
         {
             MethodInfo method = GetType().GetMethod(message, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            if (method != null && this is MonoBehaviour)
+            if (method != null)
                 method.Invoke(this, BindingFlags.DoNotWrapExceptions, null, args, null);
         }
     }
