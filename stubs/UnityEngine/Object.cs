@@ -76,13 +76,9 @@ namespace UnityEngine
             for (int i = PlayerLoop.objects.Count - 1; i >= 0; i--)
             {
                 GameObject go = PlayerLoop.objects[i];
-                if (!go.activeInHierarchy)
-                    continue;
-                foreach (Component c in go.components)
-                {
-                    if (type.IsInstanceOfType(c))
-                        return c;
-                }
+                Component found = go.GetComponent(type);
+                if (go.activeInHierarchy && found != null)
+                    return found;
             }
             return null;
         }
@@ -208,7 +204,7 @@ namespace UnityEngine
             return c;
         }
 
-        Component GetComponent(Type type)
+        internal Component GetComponent(Type type)
         {
             foreach (Component c in components)
             {
