@@ -81,7 +81,7 @@ namespace UnityEngine
     // Kept as key=value lines in a text file, written by Save().
     public static class PlayerPrefs
     {
-        static string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Melsavia", "PlayerPrefs.txt");
+        static string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.DoNotVerify), "Melsavia", "PlayerPrefs.txt");
         static Dictionary<string, string> prefs;
 
         public static string path
