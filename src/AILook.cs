@@ -59,15 +59,13 @@ public class AILook : MonoBehaviour {
 	
 		}else{ 
 		   		
+		// The nearest object over all tags becomes the target.
+		float maxdistance=int.MaxValue;
 		//agent will loop on every tag you defined to find the target among them .
 		for(int I=0; I<TargetTag.Length;I++){
 		    
 		    if(GameObject.FindGameObjectsWithTag(TargetTag[I]).Length >0){
 			GameObject[] targets =GameObject.FindGameObjectsWithTag(TargetTag[I]);
-			
-			// This resets for each tag, so the nearest object of the last tag with matches becomes
-			// the target, not the nearest over all tags.
-			float maxdistance=int.MaxValue;
 			
 			for(int j=0; j<targets.Length ; j++){
 		    

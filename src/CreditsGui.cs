@@ -10,9 +10,13 @@ public class CreditsGui : GoogleMobileAdsMelsavia {
 	
 	/// <summary>
 	/// The window spans the middle seven ninths of the width and six ninths of the height, using
-	/// the screen size when the component is created.
+	/// the screen size when the scene wakes.
 	/// </summary>
-	Rect windowRect = new Rect(Screen.width / 9, 25, Screen.width / 9 * 7, Screen.height / 9 * 6);
+	Rect windowRect;
+	
+	void Awake() {
+		windowRect = new Rect(Screen.width / 9, 25, Screen.width / 9 * 7, Screen.height / 9 * 6);
+	}
 	
 	public void OnGUI() {
 		GUI.skin = skin;

@@ -12,7 +12,11 @@ public class Instructionspepo : GoogleMobileAdsMelsavia {
 	public Texture play;
 	public Texture2D instructions;
 	
-	Rect windowRect = new Rect(Screen.width / 10 + Screen.width / 20, Screen.height / 10, Screen.width / 10 * 7, Screen.height / 10 * 6.5f);
+	Rect windowRect;
+	
+	void Awake() {
+		windowRect = new Rect(Screen.width / 10 + Screen.width / 20, Screen.height / 10, Screen.width / 10 * 7, Screen.height / 10 * 6.5f);
+	}
 
 	public void OnGUI() 
 	{

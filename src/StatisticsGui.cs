@@ -8,7 +8,11 @@ public class StatisticsGui : GoogleMobileAdsMelsavia {
 	public GUISkin skin2;
 	public Texture back;
 	
-	Rect windowRect = new Rect(Screen.width / 9, 25, Screen.width / 9 * 7, Screen.height / 9 * 7);
+	Rect windowRect;
+	
+	void Awake() {
+		windowRect = new Rect(Screen.width / 9, 25, Screen.width / 9 * 7, Screen.height / 9 * 7);
+	}
 	
 	public void OnGUI() {
 		GUI.skin = skin;

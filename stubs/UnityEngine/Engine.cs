@@ -24,10 +24,20 @@ namespace UnityEngine
         }
     }
 
+    // As in Unity, a script's constructor or field initializer may not read the screen size.
     public static class Screen
     {
-        public static int width { get { return 1280; } }
-        public static int height { get { return 720; } }
+        internal static bool constructing;
+
+        public static int width { get { return Size("width", 1280); } }
+        public static int height { get { return Size("height", 720); } }
+
+        static int Size(string name, int value)
+        {
+            if (constructing)
+                throw new InvalidOperationException("get_" + name + " is not allowed to be called from a MonoBehaviour constructor (or instance field initializer), call it in Awake or Start instead.");
+            return value;
+        }
     }
 
     public class AsyncOperation

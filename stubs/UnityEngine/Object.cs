@@ -179,7 +179,16 @@ namespace UnityEngine
 
         internal Component Add(Type type)
         {
-            Component c = (Component)Activator.CreateInstance(type);
+            Screen.constructing = true;
+            Component c;
+            try
+            {
+                c = (Component)Activator.CreateInstance(type);
+            }
+            finally
+            {
+                Screen.constructing = false;
+            }
             c.gameObject = this;
             components.Add(c);
             return c;
