@@ -7,7 +7,7 @@ public class ObjectPool : MonoBehaviour {
 	public int pooledAmount = 3;
 	public bool willGrow = true;
 	
-	List<GameObject> pulledObjects;
+	List<GameObject> pooledObjects;
 	
 	void Awake()
 	{
@@ -16,12 +16,12 @@ public class ObjectPool : MonoBehaviour {
 	// Use this for initialization
 	void Start ()
 	{		
-		pulledObjects = new List<GameObject>();
+		pooledObjects = new List<GameObject>();
 		for(int i=0; i<pooledAmount; i++){
 			
 			GameObject obj = (GameObject)Instantiate(pooledObject);
 			obj.SetActive(false);
-			pulledObjects.Add(obj);
+			pooledObjects.Add(obj);
 		}
 	}
 	
@@ -30,17 +30,17 @@ public class ObjectPool : MonoBehaviour {
 	/// more if willGrow is set, otherwise it returns null.
 	/// </summary>
 	public GameObject getPooledObject(){
-		for(int i=0; i<pulledObjects.Count; i++){
-			if(!pulledObjects[i].activeInHierarchy)
+		for(int i=0; i<pooledObjects.Count; i++){
+			if(!pooledObjects[i].activeInHierarchy)
 			{				
-				return pulledObjects[i];
+				return pooledObjects[i];
 			}
 		}
 		
 		if(willGrow){
 			GameObject obj = (GameObject)Instantiate(pooledObject);
 			obj.SetActive(false);
-			pulledObjects.Add(obj);
+			pooledObjects.Add(obj);
 			return obj;
 		}
 		
