@@ -59,20 +59,20 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
 
             // Layout is derived from the screen size on every pass, so it adapts to resolution and
             // orientation changes without cached state. Example at 1280x720: widthFromSides = 213,
-            // heightFromTop = 180, widthOfEachCition = (1280 - 213) / 5 = 213.
-            int widthFromSides = (int)Screen.width / 6;
+            // heightFromTop = 180, widthOfEachSection = (1280 - 213) / 5 = 213.
+            int widthFromSides = Screen.width / 6;
             int heightFromTop = Screen.height / 4;
-            // Column spacing. Slot n of a row is centred near n * widthOfEachCition, for n = 1 to
+            // Column spacing. Slot n of a row is centred near n * widthOfEachSection, for n = 1 to
             // 5. At 1280 wide, column 5 sits at 1065, leaving the last sixth of the width as a
             // right margin.
-            int widthOfEachCition = (int)(Screen.width - widthFromSides) / 5;
+            int widthOfEachSection = (Screen.width - widthFromSides) / 5;
             // Top-row button y. At 720 high: (int)(180 * 1.62) = (int)291.6 = 291. The cast
             // truncates, so fractions are dropped, not rounded.
-            int heightOfEachCition = (int)(heightFromTop * 1.62f);
+            int heightOfEachSection = (int)(heightFromTop * 1.62f);
             // Second-row button y, scaled from the first row rather than from the screen. At 720
-            // high: (int)(291 * 1.795) = (int)522.3 = 522. Changing heightOfEachCition therefore
+            // high: (int)(291 * 1.795) = (int)522.3 = 522. Changing heightOfEachSection therefore
             // moves both rows.
-            int levelLocation2 = (int)(heightOfEachCition * 1.795f);
+            int levelLocation2 = (int)(heightOfEachSection * 1.795f);
             string windowTitle = "M I S S I O N S ";
             // Vertical distance from a button up to its star row. At 720 high: (int)(720 / 5.3) =
             // 135, so top-row stars sit at 291 - 135 = 156 and second-row stars at 522 - 135 =
@@ -98,26 +98,26 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
                     // edge, which is column x minus 50. That is a 32 px step for 40 px wide stars,
                     // so neighbouring stars overlap by 8 px. At 1280 wide the first column's stars
                     // begin at 213 - 50 + 18 = 181.
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
                     break;
                 case 2:
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 case 1:
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 // Any medal value other than 1, 2 or 3 draws three empty stars. This covers 0,
                 // negatives and values above 3.
                 default:
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
             }
 
@@ -128,7 +128,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             {
                 // GO buttons use buttonWidth by heightStar (100 x 40). The button's centre is at
                 // column x, since x = column minus buttonWidth / 2.
-                if (GUI.Button(new Rect(widthOfEachCition - buttonWidth / 2, heightOfEachCition, buttonWidth, heightStar), text))
+                if (GUI.Button(new Rect(widthOfEachSection - buttonWidth / 2, heightOfEachSection, buttonWidth, heightStar), text))
                 {
                     // Every mission handler assigns all nine GameData fields, including the ones
                     // that mission does not use. This keeps goals or a target object from a
@@ -163,7 +163,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
                 // The return value is ignored, so clicking a padlock does nothing. It uses
                 // lockWidth by lockHeight (60 x 40), not the GO size, so its left edge lines up
                 // with the GO button but it is narrower.
-                GUI.Button(new Rect(widthOfEachCition - buttonWidth / 2, heightOfEachCition, lockWidth, lockHeight), lock1);
+                GUI.Button(new Rect(widthOfEachSection - buttonWidth / 2, heightOfEachSection, lockWidth, lockHeight), lock1);
             }
             //--END-- Draw first Mission
 
@@ -178,33 +178,33 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             switch (mission2MedalResult)
             {
                 case 3:
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
                     break;
                 case 2:
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 case 1:
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 default:
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
             }
 
             GUI.skin = skin;
             if (GameData.gameData.m2)
             {
-                // Column 2 of the top row: x = 2 * widthOfEachCition - 50, which is 376 at 1280
+                // Column 2 of the top row: x = 2 * widthOfEachSection - 50, which is 376 at 1280
                 // wide.
-                if (GUI.Button(new Rect(widthOfEachCition * 2 - buttonWidth / 2, heightOfEachCition, buttonWidth, heightStar), text))
+                if (GUI.Button(new Rect(widthOfEachSection * 2 - buttonWidth / 2, heightOfEachSection, buttonWidth, heightStar), text))
                 {
                     GameData.gameData.currentLevel = 2;
                     GameData.gameData.missionsPlanes = 10;
@@ -222,7 +222,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             }
             else
             {
-                GUI.Button(new Rect(widthOfEachCition * 2 - buttonWidth / 2, heightOfEachCition, lockWidth, lockHeight), lock1);
+                GUI.Button(new Rect(widthOfEachSection * 2 - buttonWidth / 2, heightOfEachSection, lockWidth, lockHeight), lock1);
             }
             //--END-- Draw second Mission
 
@@ -235,32 +235,32 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             switch (mission3MedalResult)
             {
                 case 3:
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
                     break;
                 case 2:
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
 
                     break;
                 case 1:
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 default:
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
             }
 
             GUI.skin = skin;
             if (GameData.gameData.m3)
             {
-                if (GUI.Button(new Rect(widthOfEachCition * 3 - buttonWidth / 2, heightOfEachCition, buttonWidth, heightStar), text))
+                if (GUI.Button(new Rect(widthOfEachSection * 3 - buttonWidth / 2, heightOfEachSection, buttonWidth, heightStar), text))
                 {
                     // First mission with a target object. Plane and tank goals are zero here,
                     // MissionOther is 1, and the timer fields are non-zero.
@@ -284,7 +284,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             }
             else
             {
-                GUI.Button(new Rect(widthOfEachCition * 3 - buttonWidth / 2, heightOfEachCition, lockWidth, lockHeight), lock1);
+                GUI.Button(new Rect(widthOfEachSection * 3 - buttonWidth / 2, heightOfEachSection, lockWidth, lockHeight), lock1);
             }
             //--END-- Draw third Mission 
 
@@ -297,32 +297,32 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             switch (mission4MedalResult)
             {
                 case 3:
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
                     break;
                 case 2:
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 case 1:
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 default:
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
             }
 
             GUI.skin = skin;
             if (GameData.gameData.m4)
             {
-                // Column 4 of the top row: x = 4 * widthOfEachCition - 50.
-                if (GUI.Button(new Rect(widthOfEachCition * 4 - buttonWidth / 2, heightOfEachCition, buttonWidth, heightStar), text))
+                // Column 4 of the top row: x = 4 * widthOfEachSection - 50.
+                if (GUI.Button(new Rect(widthOfEachSection * 4 - buttonWidth / 2, heightOfEachSection, buttonWidth, heightStar), text))
                 {
                     GameData.gameData.currentLevel = 4;
                     GameData.gameData.missionsPlanes = 15;
@@ -340,7 +340,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             }
             else
             {
-                GUI.Button(new Rect(widthOfEachCition * 4 - buttonWidth / 2, heightOfEachCition, lockWidth, lockHeight), lock1);
+                GUI.Button(new Rect(widthOfEachSection * 4 - buttonWidth / 2, heightOfEachSection, lockWidth, lockHeight), lock1);
             }
             //--END-- Draw fourth Mission 
 
@@ -353,24 +353,24 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             switch (mission5MedalResult)
             {
                 case 3:
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
                     break;
                 case 2:
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 case 1:
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 default:
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 18, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 50, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 82, heightOfEachCition - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 18, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 50, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 82, heightOfEachSection - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
             }
             GUI.skin = skin;
@@ -378,7 +378,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             {
                 // Column 5, the rightmost slot. With the 82 px star offset plus 40 px width, its
                 // stars end at column x + 72, for example 1137 at 1280 wide.
-                if (GUI.Button(new Rect(widthOfEachCition * 5 - buttonWidth / 2, heightOfEachCition, buttonWidth, heightStar), text))
+                if (GUI.Button(new Rect(widthOfEachSection * 5 - buttonWidth / 2, heightOfEachSection, buttonWidth, heightStar), text))
                 {
                     GameData.gameData.currentLevel = 5;
                     GameData.gameData.missionsPlanes = 0;
@@ -397,7 +397,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             }
             else
             {
-                GUI.Button(new Rect(widthOfEachCition * 5 - buttonWidth / 2, heightOfEachCition, lockWidth, lockHeight), lock1);
+                GUI.Button(new Rect(widthOfEachSection * 5 - buttonWidth / 2, heightOfEachSection, lockWidth, lockHeight), lock1);
             }
             //--END-- Draw fifth Mission 
 
@@ -406,37 +406,37 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
 
             int mission6MedalResult = GameData.gameData.getLevelMedal(6);
 
-            // The second row starts here. It reuses columns 1 to 5 and swaps heightOfEachCition
+            // The second row starts here. It reuses columns 1 to 5 and swaps heightOfEachSection
             // for levelLocation2.
             GUI.skin = skin2;
             switch (mission6MedalResult)
             {
                 case 3:
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
                     break;
                 case 2:
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 case 1:
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 default:
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
             }
             GUI.skin = skin;
             if (GameData.gameData.m6)
             {
                 // Mission 6 is placed at column 1 of the second row, directly under mission 1.
-                if (GUI.Button(new Rect(widthOfEachCition - buttonWidth / 2, levelLocation2, buttonWidth, heightStar), text))
+                if (GUI.Button(new Rect(widthOfEachSection - buttonWidth / 2, levelLocation2, buttonWidth, heightStar), text))
                 {
                     GameData.gameData.currentLevel = 6;
                     GameData.gameData.missionsPlanes = 20;
@@ -454,7 +454,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             }
             else
             {
-                GUI.Button(new Rect(widthOfEachCition - buttonWidth / 2, levelLocation2, lockWidth, lockHeight), lock1);
+                GUI.Button(new Rect(widthOfEachSection - buttonWidth / 2, levelLocation2, lockWidth, lockHeight), lock1);
             }
 
             //--END-- Draw sixth Mission 
@@ -468,31 +468,31 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             switch (mission7MedalResult)
             {
                 case 3:
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
                     break;
                 case 2:
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 case 1:
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 default:
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 2 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 2 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
             }
             GUI.skin = skin;
             if (GameData.gameData.m7)
             {
                 // Column 2 of the second row.
-                if (GUI.Button(new Rect(widthOfEachCition * 2 - buttonWidth / 2, levelLocation2, buttonWidth, heightStar), text))
+                if (GUI.Button(new Rect(widthOfEachSection * 2 - buttonWidth / 2, levelLocation2, buttonWidth, heightStar), text))
                 {
                     GameData.gameData.currentLevel = 7;
                     GameData.gameData.missionsPlanes = 0;
@@ -512,7 +512,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             }
             else
             {
-                GUI.Button(new Rect(widthOfEachCition * 2 - buttonWidth / 2, levelLocation2, lockWidth, lockHeight), lock1);
+                GUI.Button(new Rect(widthOfEachSection * 2 - buttonWidth / 2, levelLocation2, lockWidth, lockHeight), lock1);
             }
             //--END-- Draw seventh Mission 
 
@@ -525,30 +525,30 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             switch (mission8MedalResult)
             {
                 case 3:
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
                     break;
                 case 2:
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 case 1:
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 default:
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 3 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 3 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
             }
             GUI.skin = skin;
             if (GameData.gameData.m8)
             {
-                if (GUI.Button(new Rect(widthOfEachCition * 3 - buttonWidth / 2, levelLocation2, buttonWidth, heightStar), text))
+                if (GUI.Button(new Rect(widthOfEachSection * 3 - buttonWidth / 2, levelLocation2, buttonWidth, heightStar), text))
                 {
                     GameData.gameData.currentLevel = 8;
                     GameData.gameData.missionsPlanes = 10;
@@ -567,7 +567,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             }
             else
             {
-                GUI.Button(new Rect(widthOfEachCition * 3 - buttonWidth / 2, levelLocation2, lockWidth, lockHeight), lock1);
+                GUI.Button(new Rect(widthOfEachSection * 3 - buttonWidth / 2, levelLocation2, lockWidth, lockHeight), lock1);
             }
             //--END-- Draw eighth Mission 
 
@@ -579,31 +579,31 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             switch (mission9MedalResult)
             {
                 case 3:
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
                     break;
                 case 2:
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 case 1:
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 default:
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 4 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 4 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
             }
 
             GUI.skin = skin;
             if (GameData.gameData.m9)
             {
-                if (GUI.Button(new Rect(widthOfEachCition * 4 - buttonWidth / 2, levelLocation2, buttonWidth, heightStar), text))
+                if (GUI.Button(new Rect(widthOfEachSection * 4 - buttonWidth / 2, levelLocation2, buttonWidth, heightStar), text))
                 {
                     GameData.gameData.currentLevel = 9;
                     GameData.gameData.missionsPlanes = 0;
@@ -622,7 +622,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             }
             else
             {
-                GUI.Button(new Rect(widthOfEachCition * 4 - buttonWidth / 2, levelLocation2, lockWidth, lockHeight), lock1);
+                GUI.Button(new Rect(widthOfEachSection * 4 - buttonWidth / 2, levelLocation2, lockWidth, lockHeight), lock1);
             }
             //--END-- Draw ninth Mission 
 
@@ -634,24 +634,24 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             switch (mission10MedalResult)
             {
                 case 3:
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
                     break;
                 case 2:
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 case 1:
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), star);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
                 default:
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
-                    GUI.Label(new Rect(widthOfEachCition * 5 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 18, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 50, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
+                    GUI.Label(new Rect(widthOfEachSection * 5 - buttonWidth / 2 + 82, levelLocation2 - gapFromLabelToButton, widthStar, heightStar), starEmpty);
                     break;
             }
 
@@ -659,7 +659,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             if (GameData.gameData.m10)
             {
                 // Column 5 of the second row, the bottom-right slot.
-                if (GUI.Button(new Rect(widthOfEachCition * 5 - buttonWidth / 2, levelLocation2, buttonWidth, heightStar), text))
+                if (GUI.Button(new Rect(widthOfEachSection * 5 - buttonWidth / 2, levelLocation2, buttonWidth, heightStar), text))
                 {
                     GameData.gameData.currentLevel = 10;
                     GameData.gameData.missionsPlanes = 0;
@@ -679,7 +679,7 @@ public class CampaignAllMissions : GoogleMobileAdsMelsavia
             }
             else
             {
-                GUI.Button(new Rect(widthOfEachCition * 5 - buttonWidth / 2, levelLocation2, lockWidth, lockHeight), lock1);
+                GUI.Button(new Rect(widthOfEachSection * 5 - buttonWidth / 2, levelLocation2, lockWidth, lockHeight), lock1);
             }
             //--END-- Draw 10th Mission 
 
