@@ -23,8 +23,6 @@ public class Instructionspepo : GoogleMobileAdsMelsavia {
 		GUI.skin = skin;
 		GUI.skin.button.fontSize = 34;
 
-		// instr is read but not used in this method.
-		bool instr = GameData.gameData.instructionsOn;
 		// firstTime is true once the instructions have been acknowledged. Until then a full-screen
 		// instructions image with an OK button replaces the briefing.
 		if(!GameData.gameData.firstTime)

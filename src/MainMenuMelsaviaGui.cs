@@ -46,7 +46,7 @@ public class MainMenuMelsaviaGui : GoogleMobileAdsMelsavia {
 	private bool hasInternetConnection()
 	{
 		try {
-			System.Net.IPHostEntry hostEntry = System.Net.Dns.GetHostEntry("www.google.com");
+			System.Net.Dns.GetHostEntry("www.google.com");
 			return true;
 		}
 		catch {
